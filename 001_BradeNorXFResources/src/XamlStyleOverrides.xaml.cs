@@ -2,7 +2,6 @@ using Xamarin.Forms.Xaml;
 
 namespace BradeNor.XF.Resources
 {
-	[XamlFilePath("Resources\\XamlStyleOverrides.xaml")]
 	public partial class XamlStyleOverrides : Xamarin.Forms.ResourceDictionary
 	{
         public XamlStyleOverrides()

@@ -1621,6 +1621,24 @@ namespace BradeNor.App.XF.Droid {
 			// aapt resource value: 0x7f08021f
 			public const int tooltip_frame_light = 2131231263;
 		}
+		
+		public partial class Layout {
+			
+			// aapt resource value: 0x7f020000
+			public const int Tabs = 2130837504;
+			
+			// aapt resource value: 0x7f020001
+			public const int TabsTabletLayout = 2130837505;
+			
+			// aapt resource value: 0x7f020002
+			public const int Toolbar = 2130837506;
+		}
+		
+		public partial class Style {
+			
+			// aapt resource value: 0x7f030000
+			public const int MainTheme = 2130903040;
+		}
 	}
 }
 #pragma warning restore 1591

@@ -9,6 +9,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Button = Xamarin.Forms.Button;
 
+[assembly: ExportRenderer(typeof(FacebookLoginButton), typeof(Belberel.Social.Facebook.XF.Droid.Renderers.FacebookLoginButtonRenderer))]
+
 namespace Belberel.Social.Facebook.XF.Droid.Renderers
 {
     /// <summary>

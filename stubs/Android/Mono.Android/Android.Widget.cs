@@ -1,0 +1,21 @@
+// Stand-in for Mono.Android's Android.Widget.Button: the native button behind a ButtonRenderer; a tap is PerformClick.
+using System;
+using Android.Content;
+
+namespace Android.Widget
+{
+    public class Button
+    {
+        public Button(Context context)
+        {
+        }
+
+        public event EventHandler Click;
+
+        public bool PerformClick()
+        {
+            Click?.Invoke(this, EventArgs.Empty);
+            return Click != null;
+        }
+    }
+}
