@@ -98,7 +98,6 @@ namespace DordenorGo.Sdk.XF.Resources.Colors
     {
         /// <summary>The light theme's keys that a brand palette leaves to it.</summary>
         public static ColorsDictionary LightTheme => new ColorsDictionary {
-            {"ColorBackground", Color.FromHex("#FFF")},
             {"ColorText", Color.FromHex("#000")},
             {"ColorTextDisabled", ReferencedColor.FromBase("ColorText").MultiplyAlpha(0.38)}
         };
