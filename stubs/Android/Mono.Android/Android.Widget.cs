@@ -12,10 +12,6 @@ namespace Android.Widget
 
         public event EventHandler Click;
 
-        public bool PerformClick()
-        {
-            Click?.Invoke(this, EventArgs.Empty);
-            return Click != null;
-        }
+        public void PerformClick() => Click?.Invoke(this, EventArgs.Empty);
     }
 }

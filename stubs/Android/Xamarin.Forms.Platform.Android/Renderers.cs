@@ -34,13 +34,10 @@ namespace Xamarin.Forms.Platform.Android
 
     public class ElementChangedEventArgs<TElement> : EventArgs where TElement : Element
     {
-        public ElementChangedEventArgs(TElement oldElement, TElement newElement)
+        public ElementChangedEventArgs(TElement newElement)
         {
-            OldElement = oldElement;
             NewElement = newElement;
         }
-
-        public TElement OldElement { get; }
 
         public TElement NewElement { get; }
     }
@@ -60,9 +57,8 @@ namespace Xamarin.Forms.Platform.Android
 
         public void SetElement(VisualElement element)
         {
-            var oldElement = Element;
             Element = (Button)element;
-            OnElementChanged(new ElementChangedEventArgs<Button>(oldElement, Element));
+            OnElementChanged(new ElementChangedEventArgs<Button>(Element));
         }
 
         protected virtual void OnElementChanged(ElementChangedEventArgs<Button> e)
