@@ -27,6 +27,7 @@ var activity = new MainActivity();
 activity.PerformCreate(null);
 var app = (BradeNorApp)Xamarin.Forms.Application.Current;
 Console.WriteLine($"Main page before start: {app.MainPage.GetType().Name}");
+Console.WriteLine($"Tab layout: {(FormsAppCompatActivity.TabLayoutResource == Resource.Layout.Tabs ? "phone (Tabs)" : "tablet (TabsTabletLayout)")}");
 activity.PerformStart();
 await app.AppLoaded;
 Console.WriteLine($"Main page after start: {app.MainPage.GetType().Name} \"{app.MainPage.Title}\"");

@@ -22,9 +22,11 @@ namespace BradeNor.Tests
         [Fact]
         public async Task StartThroughMainApplicationAndMainActivityConfiguresAndStartsTheEngine()
         {
+            Device.SetIdiom(TargetIdiom.Unsupported); // as in a new process, before Forms.Init has run
             var (application, activity, app) = StartedApp.Create();
             Assert.Equal(new BradeNorAppSettings().CastAppId, application.CastAppId);
             Assert.Equal(BradeNor.App.XF.Droid.Resource.Style.MainTheme, activity.ThemeResId);
+            Assert.Equal(BradeNor.App.XF.Droid.Resource.Layout.Tabs, FormsAppCompatActivity.TabLayoutResource);
             Assert.Equal(BradeNor.App.XF.Droid.Resource.Layout.Toolbar, FormsAppCompatActivity.ToolbarResource);
             Assert.Equal(ScreenOrientation.Portrait, activity.RequestedOrientation);
             Assert.IsType<LoadingPage>(app.MainPage);

@@ -29,7 +29,6 @@ namespace BradeNor.App.XF.Droid
         protected override void OnCreate(Bundle bundle)
         {
             SetTheme(Resource.Style.MainTheme);
-            TabLayoutResource = Device.Idiom == TargetIdiom.Phone ? Resource.Layout.Tabs : Resource.Layout.TabsTabletLayout;
             ToolbarResource = Resource.Layout.Toolbar;
 
             // Created before base.OnCreate, so CallbackManager is set before any base start-up
@@ -40,6 +39,8 @@ namespace BradeNor.App.XF.Droid
             // Flags must be set before Forms.Init to take effect.
             Forms.SetFlags("Expander_Experimental", "Brush_Experimental");
             Forms.Init(this, bundle);
+            // Forms.Init sets Device.Idiom, so the phone or tablet tab layout is chosen after it.
+            TabLayoutResource = Device.Idiom == TargetIdiom.Phone ? Resource.Layout.Tabs : Resource.Layout.TabsTabletLayout;
 
             SetPhoneTabletOrientation();
             SetLocale();

@@ -13,7 +13,7 @@ namespace BradeNor.Portable.AppStart
 
         /// <summary>
         /// Strings under "Strings.Sdk" are registered under the "sdk" key, which supplies the
-        /// "sdk." keys used above.
+        /// "sdk." keys that AvailabilityDescriptionService formats.
         /// </summary>
         public override StringFileDefinition[] StringFilesDefinitions
         {
