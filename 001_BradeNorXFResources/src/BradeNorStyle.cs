@@ -5,7 +5,7 @@ namespace BradeNor.XF.Resources {
     public class BradeNorStyle : DordenorGoStyle {
         public BradeNorStyle(params ResourceDictionary[] mergedResources) : base(mergedResources) {
             // Android gets a 20-unit logo; every other platform gets 18.
-            this["AppLogoHeight"] = (Device.RuntimePlatform == "Android") ? 20.0 : 18.0;
+            this["AppLogoHeight"] = (Device.RuntimePlatform == Device.Android) ? 20.0 : 18.0;
         }
     }
 }

@@ -56,9 +56,8 @@ namespace BradeNor.App.XF.Droid
 
         public override void LoadResources()
         {
-            var colorsHelper = new ColorsHelper();
             // Only the call's side effect is wanted; the returned dictionary is discarded.
-            _ = colorsHelper.GetColorsDictionary(ThemeColors.LightTheme, 
+            _ = new ColorsHelper().GetColorsDictionary(ThemeColors.LightTheme, 
                 BradeNorColors.BradeNor, BradeNorColors.BradeNorCustom);
 
             _ = new IgoColorsHelper(BradeNorColors.BradeNor);

@@ -21,8 +21,8 @@ namespace BradeNor.App.XF.Droid
         /// <summary>
         /// Handle constructor that Android needs to create the managed application object.
         /// </summary>
-        public MainApplication(IntPtr handle, JniHandleOwnership transer) :
-            base(handle, transer)
+        public MainApplication(IntPtr handle, JniHandleOwnership transfer) :
+            base(handle, transfer)
         {
         }
 
